@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<a href="OwnerViewReports.aspx?HotelId=<%= Session["HotelID"] %>">Reports</a>

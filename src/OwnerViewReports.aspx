@@ -1,0 +1,3 @@
+<%@ Page Language="C#" %>
+<% Session["HotelID"] = Request.QueryString["HotelId"]; %>
+<a href="OwnerViewIncomeReport.aspx">Income Report</a>
